@@ -8,7 +8,7 @@ namespace Jalrano.Signature.MD5
     {
         public static string GetMd5(string input)
         {
-            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+            using var md5 = new MD5CryptoServiceProvider();
             var result = md5.ComputeHash(Encoding.Default.GetBytes(input));
             var sb = new StringBuilder();
             for (int i = 0; i < result.Length; i++)

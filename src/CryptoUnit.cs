@@ -58,9 +58,7 @@ namespace Jalrano.Signature
             var sb = new StringBuilder();
             foreach (var item in node)
             {
-                var fieldName = item.Key;
-                var fieldValue = item.Value;
-                sb.Append(fieldName).Append('=').Append(fieldValue).Append(',');
+                sb.Append(item.Key).Append('=').Append(item.Value).Append(',');
             }
             return sb.ToString();
         }
